@@ -40,4 +40,9 @@ namespace TabsUnlockAllSecrets
                 __result = true;
         }
     }
+
+    public static class AchievementGuard
+    {
+        public static bool Active;
+    }
 }
